@@ -60,10 +60,13 @@ namespace Pocket_AMC_Reader
             // Required for Windows Form Designer support
             this.InitializeComponent();
 
+            // Map the table style to the list name that the binding source reports ("DataRowView" under Mono)
+            this.dataGridTableStyleMovies.MappingName = ((ITypedList)this.moviesBindingSource).GetListName(null);
+
             this.InstanceRef.FormMovies = this;
             this.InstanceRef.Settings = new Pocket_AMC_Reader.Settings();
 
-            this.InstanceRef.ConnectionString = "Data Source=" + this.InstanceRef.Settings.ExecutableDirectory + "\\Pocket AMC Reader.db3";
+            this.InstanceRef.ConnectionString = "Data Source=" + System.IO.Path.Combine(this.InstanceRef.Settings.ExecutableDirectory, "Pocket AMC Reader.db3");
 
             this.moviesTableAdapter.Connection.ConnectionString = this.InstanceRef.ConnectionString;
 
@@ -128,7 +131,10 @@ namespace Pocket_AMC_Reader
         /// </summary>
         private void moviesBindingSource_CurrentChanged(object sender, EventArgs e)
         {
-            this.gridMovies.Select(this.gridMovies.CurrentRowIndex);
+            if (this.gridMovies.CurrentRowIndex >= 0)
+            {
+                this.gridMovies.Select(this.gridMovies.CurrentRowIndex);
+            }
         }
 
         /// <summary>
@@ -136,6 +142,9 @@ namespace Pocket_AMC_Reader
         /// </summary>
         private void moviesBindingSource_ListChanged(object sender, ListChangedEventArgs e)
         {
+            // Show the list only while it has movies: Mono's DataGrid jams when the empty list it shows fills up
+            this.gridMovies.DataSource = this.moviesBindingSource.Count > 0 ? this.moviesBindingSource : null;
+
             this.infoBox.Text = "Showing " + this.moviesBindingSource.List.Count + " movie" +
                 (this.moviesBindingSource.List.Count == 1 ? "." : "s.");
 
@@ -491,7 +500,7 @@ namespace Pocket_AMC_Reader
             // FormMovies
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(192F, 192F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(480, 696);
             this.Controls.Add(this.infoBox);

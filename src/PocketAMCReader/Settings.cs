@@ -34,7 +34,7 @@ namespace Pocket_AMC_Reader
             settingExecutableDirectory = _FI.DirectoryName;
 
             // Open settings file
-            XmlTextReader settingsReader = new XmlTextReader(settingExecutableDirectory + ".\\Pocket AMC Reader.Settings.xml");
+            XmlTextReader settingsReader = new XmlTextReader(Path.Combine(settingExecutableDirectory, "Pocket AMC Reader.Settings.xml"));
             settingsReader.XmlResolver = null;
 
             while (settingsReader.Read())

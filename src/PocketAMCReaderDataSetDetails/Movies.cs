@@ -28,7 +28,7 @@ namespace Pocket_AMC_Reader.Pocket_AMC_ReaderDataSetDetailsTableAdapters
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private SQLiteDataAdapter Adapter 
+        protected SQLiteDataAdapter Adapter 
         {
             get 
             {

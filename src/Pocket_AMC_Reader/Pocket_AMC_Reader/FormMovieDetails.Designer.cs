@@ -825,7 +825,7 @@ namespace Pocket_AMC_Reader
             // FormMovieDetails
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(192F, 192F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(480, 696);
             this.Controls.Add(this.MovieDetailsTabs);

@@ -42,6 +42,16 @@ namespace Pocket_AMC_Reader
             //
             InitializeComponent();
 
+            // Bind and create the controls of every tab now: Mono binds them only when the form is first shown
+            // and fills each one again when it is created, over what LoadData shows
+            BindingContext = new BindingContext();
+            ArrayList controls = new ArrayList(Controls);
+            for (int i = 0; i < controls.Count; i++)
+            {
+                IntPtr handle = ((Control)controls[i]).Handle;
+                controls.AddRange(((Control)controls[i]).Controls);
+            }
+
             // Keep InstanceRef reference
             InstanceRef = ir;
 
@@ -116,11 +126,11 @@ namespace Pocket_AMC_Reader
             string filename;
             try
             {
-                filename = InstanceRef.Settings.WorkingDirectory + @"\" + MovieRow.Row.Field<String>("Picture").ToString();
+                filename = Path.Combine(InstanceRef.Settings.WorkingDirectory, MovieRow.Row.Field<String>("Picture").ToString());
             }
             catch
             {
-                filename = InstanceRef.Settings.WorkingDirectory + @"\___null";
+                filename = Path.Combine(InstanceRef.Settings.WorkingDirectory, "___null");
             }
             if (File.Exists(filename))
             {
@@ -136,7 +146,7 @@ namespace Pocket_AMC_Reader
 
                     foreach (char c in ImageSuffix)
                     {
-                        string thumb = path + @"\" + file + "_" + c.ToString() + ext;
+                        string thumb = Path.Combine(path, file + "_" + c.ToString() + ext);
                         if (!File.Exists(thumb)){
                             break;
                         }
