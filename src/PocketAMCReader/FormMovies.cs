@@ -63,6 +63,12 @@ namespace Pocket_AMC_Reader
             // Map the table style to the list name that the binding source reports ("DataRowView" under Mono)
             this.dataGridTableStyleMovies.MappingName = ((ITypedList)this.moviesBindingSource).GetListName(null);
 
+            // Mono's DataGrid covers the clicked cell with its editing text box: disabled, it lets a click on it reach the grid
+            foreach (DataGridTextBoxColumn column in this.dataGridTableStyleMovies.GridColumnStyles)
+            {
+                column.TextBox.Enabled = false;
+            }
+
             this.InstanceRef.FormMovies = this;
             this.InstanceRef.Settings = new Pocket_AMC_Reader.Settings();
 

@@ -194,7 +194,7 @@ namespace Pocket_AMC_Reader
                     }
 
                     // Update import date/import size to DB
-                    cmd.CommandText = "UPDATE Settings SET ValueDatetime = 'now' WHERE KeyName='LastImportDate'";
+                    cmd.CommandText = "UPDATE Settings SET ValueDatetime = datetime('now') WHERE KeyName='LastImportDate'";
                     cmd.ExecuteNonQuery();
                     cmd.CommandText = "UPDATE Settings SET ValueBigint = " + catalogFile.Length + " WHERE KeyName='LastImportSize'";
                     cmd.ExecuteNonQuery();
