@@ -1,6 +1,7 @@
 namespace Pocket_AMC_Reader.Tests
 {
     using System.Drawing;
+    using System.Linq;
     using System.Windows.Forms;
     using Xunit;
 
@@ -123,6 +124,7 @@ namespace Pocket_AMC_Reader.Tests
                 }
 
                 Assert.Equal(new[] { "Le Fabuleux Destin d'Amélie Poulain", "Back to the Future", "Brazil", "Ça tourne à Manhattan" }, titles);
+                Assert.Equal(new[] { false, false, true, false }, new[] { 0, 1, 2, 3 }.Select(app.Grid.IsSelected));
             }
         }
 

@@ -139,7 +139,8 @@ namespace Pocket_AMC_Reader
         {
             if (this.gridMovies.CurrentRowIndex >= 0)
             {
-                this.gridMovies.Select(this.gridMovies.CurrentRowIndex);
+                // The binding source's position: under Mono the grid moves its current row only after this event
+                this.gridMovies.Select(this.moviesBindingSource.Position);
             }
         }
 
