@@ -29,20 +29,7 @@ namespace Pocket_AMC_Reader.Tests
         /// <param name="settings">Settings that differ from the shipped ones, as "Name=value"</param>
         public App(string catalog, params string[] settings)
         {
-            Dictionary<string, string> values = new Dictionary<string, string>
-            {
-                { "DefaultCatalog", catalog }, { "MinimalSearchLength", "2" }, { "AutoSearch", "false" }, { "MultipleCovers", "true" },
-                { "DecimalRatings", "false" }, { "RememberDetailsTab", "false" }, { "SearchDelay", "100" }
-            };
-            foreach (string setting in settings)
-            {
-                values[setting.Split('=')[0]] = setting.Split('=')[1];
-            }
-
-            File.WriteAllText(
-                Path.Combine(ExecutableDirectory, "Pocket AMC Reader.Settings.xml"),
-                "<settings>" + string.Concat(values.Select(v => "<setting name=\"" + v.Key + "\" value=\"" + v.Value + "\" />")) + "</settings>");
-
+            WriteSettings(catalog, settings);
             this.Movies = new FormMovies();
             this.Movies.Show();
             Pump(100);
@@ -91,6 +78,28 @@ namespace Pocket_AMC_Reader.Tests
         public InstanceRef Reference
         {
             get { return Get<InstanceRef>(this.Movies, "InstanceRef"); }
+        }
+
+        /// <summary>
+        /// Writes the program's settings file.
+        /// </summary>
+        /// <param name="catalog">Catalog to import</param>
+        /// <param name="settings">Settings that differ from the shipped ones, as "Name=value"</param>
+        public static void WriteSettings(string catalog, params string[] settings)
+        {
+            Dictionary<string, string> values = new Dictionary<string, string>
+            {
+                { "DefaultCatalog", catalog }, { "MinimalSearchLength", "2" }, { "AutoSearch", "false" }, { "MultipleCovers", "true" },
+                { "DecimalRatings", "false" }, { "RememberDetailsTab", "false" }, { "SearchDelay", "100" }
+            };
+            foreach (string setting in settings)
+            {
+                values[setting.Split('=')[0]] = setting.Split('=')[1];
+            }
+
+            File.WriteAllText(
+                Path.Combine(ExecutableDirectory, "Pocket AMC Reader.Settings.xml"),
+                "<settings>" + string.Concat(values.Select(v => "<setting name=\"" + v.Key + "\" value=\"" + v.Value + "\" />")) + "</settings>");
         }
 
         /// <summary>

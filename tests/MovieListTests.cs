@@ -59,9 +59,7 @@ namespace Pocket_AMC_Reader.Tests
             FormMovies movies = null;
             string message = App.MessageOf(() =>
             {
-                File.WriteAllText(
-                    Path.Combine(App.ExecutableDirectory, "Pocket AMC Reader.Settings.xml"),
-                    "<settings><setting name=\"DefaultCatalog\" value=\"" + Path.Combine(Path.GetTempPath(), "missing.xml") + "\" /></settings>");
+                App.WriteSettings(Path.Combine(Path.GetTempPath(), "missing.xml"));
                 movies = new FormMovies();
                 Record.Exception(() => movies.Show());
             });

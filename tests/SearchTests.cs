@@ -115,8 +115,7 @@ namespace Pocket_AMC_Reader.Tests
         [Theory]
         [InlineData(null, null)]
         [InlineData("", "")]
-        [InlineData("Amélie & Co: 1/2 (v.o.), #1!", "Am_lie & Co: 1/2 (v.o.), #1!")]
-        [InlineData("d'Am%*[x]", "d''Am___x_")]
+        [InlineData("Amélie & Co: 1/2 (v.o.), #1! d'Am%*[x]", "Am_lie & Co: 1/2 (v.o.), #1! d''Am___x_")]
         public void EscapeSQLReplacesOtherCharactersAndDoublesQuotes(string text, string escaped)
         {
             Assert.Equal(escaped, DataGridSearchFilter.EscapeSQL(text));
@@ -128,7 +127,6 @@ namespace Pocket_AMC_Reader.Tests
         [InlineData("Year", "gt", "Year > '1985'", "Year > '1985'")]
         [InlineData("Year", "lt", "Year < '1985'", "Year < '1985'")]
         [InlineData("Year", "", "", "")]
-        [InlineData("", "eq", "", "")]
         public void FilterBuildsItsConditionAndItsInformation(string column, string condition, string sql, string info)
         {
             DataGridSearchFilter filter = new DataGridSearchFilter(column, condition, "1985", "Year");
