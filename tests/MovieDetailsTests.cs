@@ -114,8 +114,8 @@ namespace Pocket_AMC_Reader.Tests
         {
             using (App app = new App(App.SampleCatalog()))
             {
-                app.Search("a");
-                FormMovieDetails details = app.Open(2);
+                App.Click(app.Open(1), "valueYearLink");
+                FormMovieDetails details = app.Open(1);
                 string[] titles = new string[app.Titles.Length];
                 for (int i = 0; i < titles.Length; i++)
                 {
@@ -123,8 +123,8 @@ namespace Pocket_AMC_Reader.Tests
                     titles[i] = details.Text;
                 }
 
-                Assert.Equal(new[] { "Le Fabuleux Destin d'Amélie Poulain", "Back to the Future", "Brazil", "Ça tourne à Manhattan" }, titles);
-                Assert.Equal(new[] { false, false, true, false }, new[] { 0, 1, 2, 3 }.Select(app.Grid.IsSelected));
+                Assert.Equal(new[] { "Back to the Future", "Brazil" }, titles);
+                Assert.Equal(new[] { false, true }, new[] { 0, 1 }.Select(app.Grid.IsSelected));
             }
         }
 
@@ -139,8 +139,7 @@ namespace Pocket_AMC_Reader.Tests
                 Assert.True(app.Movies.Visible);
                 Assert.False(app.Details.Visible);
                 Rectangle cell = app.Grid.GetCurrentCellBounds();
-                Control cover = app.Grid.GetChildAtPoint(new Point(cell.X + (cell.Width / 2), cell.Y + (cell.Height / 2)));
-                Assert.True(cover == null || !cover.Enabled);
+                Assert.Null(app.Grid.GetChildAtPoint(new Point(cell.X + (cell.Width / 2), cell.Y + (cell.Height / 2)), GetChildAtPointSkip.Invisible));
                 Assert.Equal("Brazil", app.Open(1).Text);
             }
         }

@@ -61,7 +61,7 @@ namespace Pocket_AMC_Reader.Tests
             {
                 App.WriteSettings(Path.Combine(Path.GetTempPath(), "missing.xml"));
                 movies = new FormMovies();
-                Record.Exception(() => movies.Show());
+                movies.Show();
             });
 
             Assert.Equal("Error opening AMC database. Check your settings and restart application.", message);

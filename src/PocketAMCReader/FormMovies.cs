@@ -63,10 +63,10 @@ namespace Pocket_AMC_Reader
             // Map the table style to the list name that the binding source reports ("DataRowView" under Mono)
             this.dataGridTableStyleMovies.MappingName = ((ITypedList)this.moviesBindingSource).GetListName(null);
 
-            // Mono's DataGrid covers the clicked cell with its editing text box: disabled, it lets a click on it reach the grid
+            // Mono's DataGrid covers the current cell with its editing text box: the list has no cell editor, so it is hidden at once
             foreach (DataGridTextBoxColumn column in this.dataGridTableStyleMovies.GridColumnStyles)
             {
-                column.TextBox.Enabled = false;
+                column.TextBox.VisibleChanged += (sender, e) => ((Control)sender).Visible = false;
             }
 
             this.InstanceRef.FormMovies = this;
@@ -330,6 +330,18 @@ namespace Pocket_AMC_Reader
         private void mainMenuMoviesQuit_Click(object sender, EventArgs e)
         {
             Application.Exit();
+        }
+
+        /// <summary>
+        /// Creates the form, unless an import error has already ended the program: Mono loads the form while it
+        /// creates its window, and would go on creating the disposed form after Application.Exit()
+        /// </summary>
+        protected override void OnCreateControl()
+        {
+            if (!this.IsDisposed)
+            {
+                base.OnCreateControl();
+            }
         }
 
         /// <summary>
