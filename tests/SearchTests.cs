@@ -20,6 +20,9 @@ namespace Pocket_AMC_Reader.Tests
                 app.Search("d'Am");
                 Assert.Equal(new[] { "Le Fabuleux Destin d'Amélie Poulain" }, app.Titles);
 
+                app.Search("ça tourne à");
+                Assert.Equal(new[] { "Ça tourne à Manhattan" }, app.Titles);
+
                 app.Search("' OR 1=1 --");
                 Assert.Empty(app.Titles);
                 Assert.Equal("Showing 0 movies.", app.Info);
@@ -102,6 +105,9 @@ namespace Pocket_AMC_Reader.Tests
                 App.Click(app.Open(1), "valueYearLink");
                 app.Search("nothing like this");
                 Assert.Equal("Showing 0 movies. See active filters.", app.Info);
+                app.Grid.Focus();
+                App.Click(app.Movies, "gridMovies");
+                Assert.False(app.Details.Visible);
 
                 App.Menu(app.Movies, "mainMenuMoviesAllMovies");
 
@@ -115,7 +121,7 @@ namespace Pocket_AMC_Reader.Tests
         [Theory]
         [InlineData(null, null)]
         [InlineData("", "")]
-        [InlineData("Amélie & Co: 1/2 (v.o.), #1! d'Am%*[x]", "Am_lie & Co: 1/2 (v.o.), #1! d''Am___x_")]
+        [InlineData("Amélie & Co: 1/2 (v.o.), #1! d'Am%*[x]", "Amélie & Co: 1/2 (v.o.), #1! d''Am___x_")]
         public void EscapeSQLReplacesOtherCharactersAndDoublesQuotes(string text, string escaped)
         {
             Assert.Equal(escaped, DataGridSearchFilter.EscapeSQL(text));

@@ -49,16 +49,17 @@ namespace Pocket_AMC_Reader
         public string BuildCondition()
         {
             string filter = "";
+            string value = this.value.Replace("'", "''");
 
             if (this.column != "" && this.condition != "")
             {
                 filter = this.column;
                 switch (this.condition)
                 {
-                    case "eq": filter += " = '" + this.value + "'"; break;
-                    case "li": filter += " LIKE '%" + this.value + "%'"; break;
-                    case "gt": filter += " > '" + this.value + "'"; break;
-                    case "lt": filter += " < '" + this.value + "'"; break;
+                    case "eq": filter += " = '" + value + "'"; break;
+                    case "li": filter += " LIKE '%" + value + "%'"; break;
+                    case "gt": filter += " > '" + value + "'"; break;
+                    case "lt": filter += " < '" + value + "'"; break;
                 }
             }
 
@@ -106,7 +107,7 @@ namespace Pocket_AMC_Reader
                 return "";
             }
 
-            string tmpvalue = "[^a-zA-Z0-9'! @#&,.;:()/-]";
+            string tmpvalue = "[^\\p{L}0-9'! @#&,.;:()/-]";
             value = Regex.Replace(value, tmpvalue, "_");
 
             value = value.Replace("'", "''");

@@ -149,8 +149,10 @@ namespace Pocket_AMC_Reader
         /// </summary>
         private void moviesBindingSource_ListChanged(object sender, ListChangedEventArgs e)
         {
-            // Show the list only while it has movies: Mono's DataGrid jams when the empty list it shows fills up
+            // Show the list only while it has movies: Mono's DataGrid jams when the empty list it shows fills up,
+            // and edits its current cell when a tap enters it without a list
             this.gridMovies.DataSource = this.moviesBindingSource.Count > 0 ? this.moviesBindingSource : null;
+            this.gridMovies.Enabled = this.moviesBindingSource.Count > 0;
 
             this.infoBox.Text = "Showing " + this.moviesBindingSource.List.Count + " movie" +
                 (this.moviesBindingSource.List.Count == 1 ? "." : "s.");
@@ -175,6 +177,12 @@ namespace Pocket_AMC_Reader
         private void gridMovies_Click(object sender, EventArgs e)
         {
             DataRowView rowView = (DataRowView)this.moviesBindingSource.Current;
+
+            // No movie to open when the list is empty
+            if (rowView == null)
+            {
+                return;
+            }
 
             this.InstanceRef.FormMovieDetails.LoadData(rowView.Row.Field<long>("ID"));
             this.InstanceRef.FormMovieDetails.Show();
