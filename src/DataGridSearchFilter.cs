@@ -30,16 +30,16 @@ namespace Pocket_AMC_Reader
         /// <summary>
         /// Initializes a new instance of the DataGridSearchFilter class.
         /// </summary>
-        /// <param name="col">Column of the field</param>
-        /// <param name="con">Condition to apply</param>
-        /// <param name="val">Value to use in the search</param>
-        /// <param name="nam">Human readable name of the field</param>
-        public DataGridSearchFilter(string col, string con, string val, string nam)
+        /// <param name="column">Column of the field</param>
+        /// <param name="condition">Condition to apply</param>
+        /// <param name="value">Value to use in the search</param>
+        /// <param name="name">Human readable name of the field</param>
+        public DataGridSearchFilter(string column, string condition, string value, string name)
         {
-            this.column = col;
-            this.condition = con;
-            this.value = val;
-            this.name = nam;
+            this.column = column;
+            this.condition = condition;
+            this.value = value;
+            this.name = name;
         }
 
         /// <summary>
@@ -107,8 +107,7 @@ namespace Pocket_AMC_Reader
                 return "";
             }
 
-            string tmpvalue = "[^\\p{L}0-9'! @#&,.;:()/-]";
-            value = Regex.Replace(value, tmpvalue, "_");
+            value = Regex.Replace(value, "[^\\p{L}0-9'! @#&,.;:()/-]", "_");
 
             value = value.Replace("'", "''");
 

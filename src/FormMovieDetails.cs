@@ -164,7 +164,7 @@ namespace Pocket_AMC_Reader
                 valuePictureThumb.Image = new Bitmap(PicturesCollection[0]);
 
                 // Resize dynamically
-                valuePictureThumb.Height = (Int32)Math.Floor(((Double)valuePictureThumb.Image.Height / (Double)valuePictureThumb.Image.Width) * (Double)valuePictureThumb.Width);
+                valuePictureThumb.Height = (Int32)Math.Floor((Double)valuePictureThumb.Image.Height / valuePictureThumb.Image.Width * valuePictureThumb.Width);
             }
             else
             {
@@ -296,8 +296,8 @@ namespace Pocket_AMC_Reader
         private void valueChecked_Click(object sender, EventArgs e)
         {
             // Unknown = "" saved "×", No = "" saved "", Yes = "×" unsaved
-            string NewValue2 = (valueChecked.Text == "Yes" ? "×" : "");
-            InstanceRef.FormMovies.AddFilterValue("Checked", "eq", NewValue2, "Seen");
+            string NewValue = (valueChecked.Text == "Yes" ? "×" : "");
+            InstanceRef.FormMovies.AddFilterValue("Checked", "eq", NewValue, "Seen");
             returnToMoviesList();
         }
 

@@ -315,18 +315,15 @@ namespace Pocket_AMC_Reader
         {
             Assembly currentAssembly = Assembly.GetExecutingAssembly();
 
-            // Get the Company attribute.
-            object[] c = currentAssembly.GetCustomAttributes(typeof(AssemblyCompanyAttribute), false);
-            
             // Get Copyright attribute.
-            object[] d = currentAssembly.GetCustomAttributes(typeof(AssemblyCopyrightAttribute), false);
+            object[] copyrights = currentAssembly.GetCustomAttributes(typeof(AssemblyCopyrightAttribute), false);
 
             MessageBox.Show(
-                currentAssembly.GetName().Name.ToString() +
+                currentAssembly.GetName().Name +
                 "\r\nversion " +
                 currentAssembly.GetName().Version.ToString() +
                 "\r\n\r\nDeveloped by Selvotix\r\n" +
-                ((AssemblyCopyrightAttribute)d[0]).Copyright + "\r\n\r\nThis program is free software; " +
+                ((AssemblyCopyrightAttribute)copyrights[0]).Copyright + "\r\n\r\nThis program is free software; " +
                 "you can redistribute it and/or modify it under the terms of the GNU General " +
                 "Public License as published by the Free Software Foundation; either version 2 " +
                 "of the License, or (at your option) any later version.");

@@ -129,64 +129,64 @@ namespace Pocket_AMC_Reader
                     using (StreamReader moviesReader = new StreamReader(InstanceRef.Settings.DefaultCatalog, Encoding.GetEncoding(1252)))
                     {
 
-                        XmlTextReader moviesReader2 = new XmlTextReader(moviesReader);
-                        moviesReader2.XmlResolver = null;
+                        XmlTextReader moviesXmlReader = new XmlTextReader(moviesReader);
+                        moviesXmlReader.XmlResolver = null;
 
-                        while (moviesReader2.Read())
+                        while (moviesXmlReader.Read())
                         {
                             // Load movie
-                            if (moviesReader2.Name == "Movie")
+                            if (moviesXmlReader.Name == "Movie")
                             {
-                                param1.Value = moviesReader2.GetAttribute("Number");
-                                param2.Value = moviesReader2.GetAttribute("Checked").CompareTo("True") == 0 ? "×" : "";
-                                param3.Value = moviesReader2.GetAttribute("FormattedTitle");
-                                param4.Value = moviesReader2.GetAttribute("MediaLabel");
-                                param5.Value = moviesReader2.GetAttribute("MediaType");
-                                param6.Value = moviesReader2.GetAttribute("Source");
-                                param7.Value = moviesReader2.GetAttribute("Borrower");
+                                param1.Value = moviesXmlReader.GetAttribute("Number");
+                                param2.Value = moviesXmlReader.GetAttribute("Checked").CompareTo("True") == 0 ? "×" : "";
+                                param3.Value = moviesXmlReader.GetAttribute("FormattedTitle");
+                                param4.Value = moviesXmlReader.GetAttribute("MediaLabel");
+                                param5.Value = moviesXmlReader.GetAttribute("MediaType");
+                                param6.Value = moviesXmlReader.GetAttribute("Source");
+                                param7.Value = moviesXmlReader.GetAttribute("Borrower");
 
                                 // Rating decimal separator
-                                string ratingsValue = moviesReader2.GetAttribute("Rating");
+                                string ratingsValue = moviesXmlReader.GetAttribute("Rating");
                                 if (ratingsValue != null) ratingsValue = ratingsValue.Replace(",", ".");
 
                                 param8.Value = ratingsValue;
 
-                                param9.Value = moviesReader2.GetAttribute("OriginalTitle");
-                                param10.Value = moviesReader2.GetAttribute("Director");
-                                param11.Value = moviesReader2.GetAttribute("Producer");
-                                param12.Value = moviesReader2.GetAttribute("Country");
-                                param13.Value = moviesReader2.GetAttribute("Category");
-                                param14.Value = moviesReader2.GetAttribute("Year");
-                                param15.Value = moviesReader2.GetAttribute("Length");
-                                param16.Value = moviesReader2.GetAttribute("Actors");
-                                param17.Value = moviesReader2.GetAttribute("URL");
+                                param9.Value = moviesXmlReader.GetAttribute("OriginalTitle");
+                                param10.Value = moviesXmlReader.GetAttribute("Director");
+                                param11.Value = moviesXmlReader.GetAttribute("Producer");
+                                param12.Value = moviesXmlReader.GetAttribute("Country");
+                                param13.Value = moviesXmlReader.GetAttribute("Category");
+                                param14.Value = moviesXmlReader.GetAttribute("Year");
+                                param15.Value = moviesXmlReader.GetAttribute("Length");
+                                param16.Value = moviesXmlReader.GetAttribute("Actors");
+                                param17.Value = moviesXmlReader.GetAttribute("URL");
 
                                 // Multiline text
-                                string descriptionValue = moviesReader2.GetAttribute("Description");
+                                string descriptionValue = moviesXmlReader.GetAttribute("Description");
                                 if (descriptionValue != null) descriptionValue = descriptionValue.Replace("|", "\r\n");
                                 param18.Value = descriptionValue;
 
                                 // Multiline text
-                                string commentsValue = moviesReader2.GetAttribute("Comments");
+                                string commentsValue = moviesXmlReader.GetAttribute("Comments");
                                 if (commentsValue != null) commentsValue = commentsValue.Replace("|", "\r\n");
                                 param19.Value = commentsValue;
 
-                                param20.Value = moviesReader2.GetAttribute("VideoFormat");
-                                param21.Value = moviesReader2.GetAttribute("VideoBitrate");
-                                param22.Value = moviesReader2.GetAttribute("AudioFormat");
-                                param23.Value = moviesReader2.GetAttribute("AudioBitrate");
-                                param24.Value = moviesReader2.GetAttribute("Resolution");
+                                param20.Value = moviesXmlReader.GetAttribute("VideoFormat");
+                                param21.Value = moviesXmlReader.GetAttribute("VideoBitrate");
+                                param22.Value = moviesXmlReader.GetAttribute("AudioFormat");
+                                param23.Value = moviesXmlReader.GetAttribute("AudioBitrate");
+                                param24.Value = moviesXmlReader.GetAttribute("Resolution");
 
                                 // Framerate decimal separator
-                                string framerateValue = moviesReader2.GetAttribute("Framerate");
+                                string framerateValue = moviesXmlReader.GetAttribute("Framerate");
                                 if (framerateValue != null) framerateValue = framerateValue.Replace(",", ".");
                                 param25.Value = framerateValue;
                                 
-                                param26.Value = moviesReader2.GetAttribute("Languages");
-                                param27.Value = moviesReader2.GetAttribute("Subtitles");
-                                param28.Value = moviesReader2.GetAttribute("Size");
-                                param29.Value = moviesReader2.GetAttribute("Disks");
-                                param30.Value = moviesReader2.GetAttribute("Picture");
+                                param26.Value = moviesXmlReader.GetAttribute("Languages");
+                                param27.Value = moviesXmlReader.GetAttribute("Subtitles");
+                                param28.Value = moviesXmlReader.GetAttribute("Size");
+                                param29.Value = moviesXmlReader.GetAttribute("Disks");
+                                param30.Value = moviesXmlReader.GetAttribute("Picture");
 
                                 cmd.ExecuteNonQuery();
                             }

@@ -29,8 +29,7 @@ namespace Pocket_AMC_Reader
         public Settings()
         {
             // Get directory where main .exe file resides - it's where settings are kept as well
-            string _fullName = Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName;
-            FileInfo _FI = new FileInfo(_fullName);
+            FileInfo _FI = new FileInfo(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
             settingExecutableDirectory = _FI.DirectoryName;
 
             // Open settings file
@@ -71,8 +70,7 @@ namespace Pocket_AMC_Reader
             settingsReader.Close(); // Close settings.xml
 
             // Get the working directory from full filename
-            string _fullCatalog = settingDefaultCatalog;
-            FileInfo _FC = new FileInfo(_fullCatalog);
+            FileInfo _FC = new FileInfo(settingDefaultCatalog);
             settingWorkingDirectory = _FC.DirectoryName;            
         }
 

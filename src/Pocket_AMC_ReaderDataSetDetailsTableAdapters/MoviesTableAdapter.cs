@@ -176,7 +176,6 @@ namespace Pocket_AMC_Reader.Pocket_AMC_ReaderDataSetDetailsTableAdapters
             ((global::System.Data.Common.DbCommand)(this._commandCollection[0])).CommandType = global::System.Data.CommandType.Text;
             SQLiteParameter param = new SQLiteParameter();
             param.ParameterName = "@ID";
-            param.DbType = DbType.Int64;
             param.DbType = global::System.Data.DbType.Int64;
             param.Size = 8;
             param.SourceColumn = "ID";
