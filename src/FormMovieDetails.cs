@@ -24,7 +24,7 @@ namespace Pocket_AMC_Reader
 
         #region Declaration
 
-        const string ImageSuffix = "BCDEFGHIJKLMNOPQRSTUVWZ";
+        const string ImageSuffix = "BCDEFGHIJKLMNOPQRSTUVWXYZ";
 
         private InstanceRef InstanceRef;
         private ArrayList ListPictures = new ArrayList();
@@ -123,6 +123,9 @@ namespace Pocket_AMC_Reader
             PicturesCollection = (string[])ListPictures.ToArray(typeof(string));
             DisplayedPictureIndex = 0;
 
+            // Previous movie's pictures, released once replaced
+            Image previousPicture = valuePicture.Image, previousThumb = valuePictureThumb.Image;
+
             string filename;
             try
             {
@@ -171,6 +174,11 @@ namespace Pocket_AMC_Reader
                 // Fallback thumbnail/picture
                 valuePicture.Image = new Bitmap(380, 533);
                 valuePictureThumb.Image = new Bitmap(200, 280);
+            }
+            if (previousPicture != null)
+            {
+                previousPicture.Dispose();
+                previousThumb.Dispose();
             }
 
             // Update collection info/navigation label
@@ -265,8 +273,10 @@ namespace Pocket_AMC_Reader
                         DisplayedPictureIndex = 0;
                     }
 
-                    // Display next picture
+                    // Display next picture, releasing the previous one
+                    Image previousPicture = valuePicture.Image;
                     valuePicture.Image = new Bitmap(PicturesCollection[DisplayedPictureIndex]);
+                    previousPicture.Dispose();
 
                     // Update collection info/navigation label
                     updateImageCollectionInfo();

@@ -1,6 +1,7 @@
 namespace Pocket_AMC_Reader.Tests
 {
     using System.Drawing;
+    using System.IO;
     using System.Linq;
     using System.Windows.Forms;
     using Xunit;
@@ -67,14 +68,32 @@ namespace Pocket_AMC_Reader.Tests
                 Assert.Equal(1, tabs.SelectedIndex);
 
                 string[] labels = new string[4];
+                Image[] shown = new Image[4];
                 for (int i = 0; i < labels.Length; i++)
                 {
                     labels[i] = App.Get<Label>(details, "valuePictureCollection").Text;
+                    shown[i] = App.Get<PictureBox>(details, "valuePicture").Image;
                     App.Click(details, "valuePicture");
                 }
 
                 Assert.Equal(new[] { "1 / 3", "2 / 3", "3 / 3", "1 / 3" }, labels);
                 Assert.Equal(1, tabs.SelectedIndex);
+                Assert.All(shown, AssertDisposed);
+            }
+        }
+
+        [Fact]
+        public void CoverCollectionTakesEveryLetterUpToZ()
+        {
+            string catalog = App.SampleCatalog();
+            foreach (char letter in "DEFGHIJKLMNOPQRSTUVWXYZ")
+            {
+                File.Copy(catalog.Replace("catalog.xml", "amelie_C.png"), catalog.Replace("catalog.xml", "amelie_" + letter + ".png"));
+            }
+
+            using (App app = new App(catalog))
+            {
+                Assert.Equal("1 / 26", App.Get<Label>(app.Open(3), "valuePictureCollection").Text);
             }
         }
 
@@ -140,8 +159,18 @@ namespace Pocket_AMC_Reader.Tests
                 Assert.False(app.Details.Visible);
                 Rectangle cell = app.Grid.GetCurrentCellBounds();
                 Assert.Null(app.Grid.GetChildAtPoint(new Point(cell.X + (cell.Width / 2), cell.Y + (cell.Height / 2)), GetChildAtPointSkip.Invisible));
+                Image[] pictures = { App.Get<PictureBox>(app.Details, "valuePicture").Image, App.Get<PictureBox>(app.Details, "valuePictureThumb").Image };
                 Assert.Equal("Brazil", app.Open(1).Text);
+                Assert.All(pictures, AssertDisposed);
             }
+        }
+
+        /// <summary>
+        /// Checks that a picture's image memory was released.
+        /// </summary>
+        private static void AssertDisposed(Image picture)
+        {
+            Assert.Throws<System.ArgumentException>(() => picture.Width);
         }
 
         /// <summary>
